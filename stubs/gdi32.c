@@ -12,7 +12,7 @@
 int GetDeviceCaps(void *hdc, int index)
 {
 	Display *display;
-	int screen, result = 0;
+	int screen, result;
 
 	if (index != VERTRES && index != DESKTOPVERTRES)
 		return 0;
