@@ -12,13 +12,14 @@ namespace Tests
 			{
 				UseShellExecute = false,
 				RedirectStandardOutput = true,
+				RedirectStandardError = true,
 				WorkingDirectory = AppDomain.CurrentDomain.BaseDirectory
 			};
 			using (Process process = Process.Start(start))
 			{
 				string output = process.StandardOutput.ReadToEnd();
 				Assert.True(process.WaitForExit(60000));
-				Assert.Equal(0, process.ExitCode);
+				Assert.True(process.ExitCode == 0, process.StandardError.ReadToEnd());
 				return output.Replace("\r", "");
 			}
 		}
@@ -26,7 +27,7 @@ namespace Tests
 		[Fact]
 		public void GetDpiPrintsTheScalingFactorOfA120DpiScreen()
 		{
-			string output = Run("xvfb-run", "-a -s \"-dpi 120 -screen 0 1024x768x24\" mono QuadeDorPP.exe getdpi");
+			string output = Run("xvfb-run", "-a -s \"-noreset -dpi 120 -screen 0 1024x768x24\" mono QuadeDorPP.exe getdpi");
 			string[] lines = output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries);
 			Assert.Equal(2, lines.Length);
 			Assert.Matches("^DeviceContextHandle==>[0-9]+$", lines[0]);
