@@ -14,7 +14,7 @@ namespace Tests
 		[Fact]
 		public void StartShowsMainWindowFilledByItsToolStripContainer()
 		{
-			Size clientSize = Size.Empty, expected = Size.Empty;
+			Size expected = Size.Empty;
 			Rectangle container = Rectangle.Empty, client = Rectangle.Empty, outer = Rectangle.Empty;
 			Exception failure = null;
 			var thread = new Thread(() =>
@@ -31,7 +31,6 @@ namespace Tests
 					// AutoScaleMode.Font: 1366x652 at the designer's 6x12 font, scaled to this one.
 					SizeF font = form.CurrentAutoScaleDimensions;
 					expected = new Size((int)Math.Round(1366 * font.Width / 6), (int)Math.Round(652 * font.Height / 12));
-					clientSize = form.ClientSize;
 					client = form.ClientRectangle;
 					container = form.Controls["toolStripContainer"].Bounds;
 					outer = form.Bounds;
@@ -51,7 +50,7 @@ namespace Tests
 			thread.Start();
 			Assert.True(thread.Join(TimeSpan.FromSeconds(60)), "the main window did not close");
 			Assert.Null(failure);
-			Assert.Equal(expected, clientSize);
+			Assert.Equal(expected, client.Size);
 			Assert.Equal(client, container);
 			Rectangle screen = Screen.PrimaryScreen.Bounds;
 			Assert.InRange(outer.X + outer.Width / 2 - screen.Width / 2, -2, 2);
