@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
+using System.Reflection.Emit;
 using System.Runtime.InteropServices;
 using System.Text;
 using Raindrops.UI.WebView.Miniblink.PInvoke;
@@ -51,6 +54,52 @@ namespace Tests
 			Assert.Equal(104, Marshal.OffsetOf(typeof(mbProxy), "port").ToInt32());
 			Assert.Equal(106, Marshal.OffsetOf(typeof(mbProxy), "username").ToInt32());
 			Assert.Equal(156, Marshal.OffsetOf(typeof(mbProxy), "password").ToInt32());
+		}
+
+		[Fact]
+		public void BinaryBuffersArriveWholeFromNative()
+		{
+			byte[] png = { 0x89, 0x50, 0x4E, 0x47, 0x00, 0x1A, 0xFF };
+			IntPtr buf = Marshal.AllocHGlobal(png.Length);
+			Marshal.Copy(png, 0, buf, png.Length);
+			var got = new List<byte[]>();
+			Action<IntPtr, long> copy = (data, length) => { var bytes = new byte[length]; Marshal.Copy(data, bytes, 0, (int)length); got.Add(bytes); };
+			IntPtr size = new IntPtr(png.Length);
+
+			CallFromNative(new mbNetJobDataRecvCallback((p, job, data, length) => copy(data, length)), IntPtr.Zero, IntPtr.Zero, buf, png.Length);
+			CallFromNative(new mbOnUrlRequestDidReceiveDataCallback((w, p, r, data, length) => copy(data, length)), IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, buf, png.Length);
+			CallFromNative(new mbOnScreenshot((w, p, data, n) => copy(data, n.ToInt64())), IntPtr.Zero, IntPtr.Zero, buf, size);
+			CallFromNative(new mbPrintBitmapCallback((w, p, data, n) => copy(data, n.ToInt64())), IntPtr.Zero, IntPtr.Zero, buf, size);
+			CallFromNative(new mbImageBufferToDataURLCallback((w, p, data, n) => { copy(data, (long)n.ToUInt64()); return default(mbStringPtr); }),
+				IntPtr.Zero, IntPtr.Zero, buf, new UIntPtr((uint)png.Length));
+			Marshal.FreeHGlobal(buf);
+
+			Assert.Equal(5, got.Count);
+			Assert.All(got, bytes => Assert.Equal(png, bytes));
+		}
+
+		/// <summary>
+		/// Calls the callback as the engine does: through its native function pointer.
+		/// </summary>
+		private static void CallFromNative(Delegate callback, params object[] args)
+		{
+			Type[] types = Array.ConvertAll(args, arg => arg.GetType());
+			Type returns = callback.GetType().GetMethod("Invoke").ReturnType;
+			var call = new DynamicMethod("CallFromNative", typeof(void), new[] { typeof(IntPtr) }.Concat(types).ToArray(), typeof(MiniblinkTests).Module);
+			ILGenerator il = call.GetILGenerator();
+			for (short i = 1; i <= args.Length; i++)
+			{
+				il.Emit(OpCodes.Ldarg, i);
+			}
+			il.Emit(OpCodes.Ldarg_0);
+			il.EmitCalli(OpCodes.Calli, CallingConvention.StdCall, returns, types);
+			if (returns != typeof(void))
+			{
+				il.Emit(OpCodes.Pop);
+			}
+			il.Emit(OpCodes.Ret);
+			call.Invoke(null, new object[] { Marshal.GetFunctionPointerForDelegate(callback) }.Concat(args).ToArray());
+			GC.KeepAlive(callback);
 		}
 	}
 }

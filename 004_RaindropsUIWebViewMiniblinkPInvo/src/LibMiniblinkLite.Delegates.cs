@@ -167,7 +167,7 @@ public enum mbHttBodyElementType
 }
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate mbStringPtr mbImageBufferToDataURLCallback(mbWebView webview, IntPtr param,
-    [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string data, UIntPtr size);
+    IntPtr data, UIntPtr size);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbJsQueryCallback(mbWebView webview, IntPtr param, mbJsExecState es, long queryId, int customMsg,
     [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string request);
@@ -286,7 +286,7 @@ public struct mbNetJobDataBind
 public delegate void mbNetJobDataFinishCallback(IntPtr ptr, mbNetJob job, mbLoadingResult result);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbNetJobDataRecvCallback(IntPtr ptr, mbNetJob job,
-    [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string data, int length);
+    IntPtr data, int length);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate int mbNetResponseCallback(mbWebView webview, IntPtr param,
     [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string url, mbNetJob job);
@@ -298,7 +298,7 @@ public delegate void mbOnCallUiThread(mbWebView webview, IntPtr paramOnInThread)
 public delegate void mbOnGetPdfPageDataCallback(mbWebView webview, IntPtr param, IntPtr data, IntPtr size);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbOnScreenshot(mbWebView webview, IntPtr param,
-    [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string data, IntPtr size);
+    IntPtr data, IntPtr size);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbOnShowDevtoolsCallback(mbWebView webview, IntPtr param);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
@@ -308,7 +308,7 @@ public delegate void mbOnUrlRequestDidFailCallback(mbWebView webview, IntPtr par
 public delegate void mbOnUrlRequestDidFinishLoadingCallback(mbWebView webview, IntPtr param, mbWebUrlRequestPtr request, double finishTime);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbOnUrlRequestDidReceiveDataCallback(mbWebView webview, IntPtr param, mbWebUrlRequestPtr request,
-    [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string data, int dataLength);
+    IntPtr data, int dataLength);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbOnUrlRequestDidReceiveResponseCallback(mbWebView webview, IntPtr param, mbWebUrlRequestPtr request, mbWebUrlResponsePtr response);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
@@ -341,7 +341,7 @@ public struct mbPoint
 public delegate void mbPopupDialogSaveNameCallback(IntPtr ptr, [MarshalAs(UnmanagedType.LPWStr), In] string filePath);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbPrintBitmapCallback(mbWebView webview, IntPtr param,
-    [MarshalAs(UnmanagedType.CustomMarshaler, MarshalType = "Raindrops.UI.WebView.Miniblink.PInvoke.Utf8Marshaler")] string data, IntPtr size);
+    IntPtr data, IntPtr size);
 [UnmanagedFunctionPointer(CallingConvention.StdCall)]
 public delegate void mbPrintPdfDataCallback(mbWebView webview, IntPtr param, [In] ref mbPdfDatas datas);
 /// <summary>
