@@ -423,14 +423,14 @@ namespace Raindrops.UI.WebView.Miniblink.PInvoke
 	/// native delegates
 	/// </summary>
 	[UnmanagedFunctionPointer(CallingConvention.StdCall)]
-	public delegate mbStringPtr onReceive(mbWebView webView, IntPtr param, mbWebSocketChannel channel, int opCpodem, IntPtr buf, nuint len, [MarshalAs(UnmanagedType.I1)] ref bool isContinue);
+	public delegate mbStringPtr onReceive(mbWebView webView, IntPtr param, mbWebSocketChannel channel, int opCode, IntPtr buf, nuint len, [MarshalAs(UnmanagedType.I1)] ref bool isContinue);
 
 	/// <summary>
 	/// onSend delegates
 	/// native delegates
 	/// </summary>
 	[UnmanagedFunctionPointer(CallingConvention.StdCall)]
-	public delegate mbStringPtr onSend(mbWebView webView, IntPtr param, mbWebSocketChannel channel, int opCpodem, IntPtr buf, nuint len, [MarshalAs(UnmanagedType.I1)] ref bool isContinue);
+	public delegate mbStringPtr onSend(mbWebView webView, IntPtr param, mbWebSocketChannel channel, int opCode, IntPtr buf, nuint len, [MarshalAs(UnmanagedType.I1)] ref bool isContinue);
 
 	/// <summary>
 	/// onWillConnect delegates
