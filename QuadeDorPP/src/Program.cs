@@ -49,7 +49,7 @@ namespace QuadeDorPP
             // Ratio of physical to logical height, rounded to two places: 1080 physical over 720
             // logical gives 1.5; 1.25 scaling gives 1.25. A zero logical height would yield
             // infinity or NaN.
-            double ScreenScalingFactor = Math.Round((double)PhysicalScreenHeight / (double)LogicalScreenHeight, 2);
+            double ScreenScalingFactor = Math.Round((double)PhysicalScreenHeight / LogicalScreenHeight, 2);
             if (percentage == true)
             {
                 ScreenScalingFactor = ScreenScalingFactor * 100.0;

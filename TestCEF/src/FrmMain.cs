@@ -91,8 +91,7 @@ namespace TestCEF
 		{
 			get
 			{
-				CreateParams createParams = base.CreateParams;
-				return createParams;
+				return base.CreateParams;
 			}
 		}
 
